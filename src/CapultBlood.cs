@@ -1,0 +1,25 @@
+/*
+ * Spawns one copy of Blood at this object's position and rotation whenever Capult.BloodTag is
+ * true, then clears the flag so each raise spawns once.
+ */
+using System;
+using UnityEngine;
+
+[Serializable]
+public class CapultBlood : MonoBehaviour
+{
+    public GameObject Blood;
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        var flag = true;
+        if (Capult.BloodTag != flag)
+            return;
+        GameObject bloodInstance = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+        Capult.BloodTag = false;
+    }
+}

@@ -1,0 +1,132 @@
+/*
+ * Turns on face objects chosen through FaceChoose's static flags. Each frame, for every face flag
+ * that is true, it activates that face's Stand, Walk or Wood variant according to this component's
+ * three booleans. It only ever activates and never deactivates, so an object once shown stays
+ * active.
+ */
+using System;
+using UnityEngine;
+
+[Serializable]
+public class FaceChange : MonoBehaviour
+{
+    public GameObject Face1Stand;
+    public GameObject Face1Walk;
+    public GameObject Face1Wood;
+    public GameObject Face2Stand;
+    public GameObject Face2Walk;
+    public GameObject Face2Wood;
+    public GameObject Face3Stand;
+    public GameObject Face3Walk;
+    public GameObject Face3Wood;
+    public GameObject Face4Stand;
+    public GameObject Face4Walk;
+    public GameObject Face4Wood;
+    public GameObject Face5Stand;
+    public GameObject Face5Walk;
+    public GameObject Face5Wood;
+    public GameObject Face6Stand;
+    public GameObject Face6Walk;
+    public GameObject Face6Wood;
+    public GameObject Face7Stand;
+    public GameObject Face7Walk;
+    public GameObject Face7Wood;
+    public GameObject Face8Stand;
+    public GameObject Face8Walk;
+    public GameObject Face8Wood;
+    /// <summary>
+    /// The three booleans are independent: with Stand and Wood both true and FaceChoose.Face03C
+    /// true, Face3Stand and Face3Wood are both activated every frame.
+    /// </summary>
+    public bool Stand;
+    public bool Walk;
+    public bool Wood;
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        // flag is always true, so each comparison only tests the boolean on its left.
+        var flag = true;
+        // The face checks do not exclude each other: if two FaceChoose flags are true, the
+        // variants of both faces are activated.
+        if (FaceChoose.Face01C == flag)
+        {
+            // A variant field is only accessed when its boolean is true, so variants this
+            // component does not use can be left unassigned.
+            if (Stand == flag)
+                Face1Stand.active = true;
+            if (Walk == flag)
+                Face1Walk.active = true;
+            if (Wood == flag)
+                Face1Wood.active = true;
+        }
+        if (FaceChoose.Face02C == flag)
+        {
+            if (Stand == flag)
+                Face2Stand.active = true;
+            if (Walk == flag)
+                Face2Walk.active = true;
+            if (Wood == flag)
+                Face2Wood.active = true;
+        }
+        if (FaceChoose.Face03C == flag)
+        {
+            if (Stand == flag)
+                Face3Stand.active = true;
+            if (Walk == flag)
+                Face3Walk.active = true;
+            if (Wood == flag)
+                Face3Wood.active = true;
+        }
+        if (FaceChoose.Face04C == flag)
+        {
+            if (Stand == flag)
+                Face4Stand.active = true;
+            if (Walk == flag)
+                Face4Walk.active = true;
+            if (Wood == flag)
+                Face4Wood.active = true;
+        }
+        if (FaceChoose.Face05C == flag)
+        {
+            if (Stand == flag)
+                Face5Stand.active = true;
+            if (Walk == flag)
+                Face5Walk.active = true;
+            if (Wood == flag)
+                Face5Wood.active = true;
+        }
+        if (FaceChoose.Face06C == flag)
+        {
+            if (Stand == flag)
+                Face6Stand.active = true;
+            if (Walk == flag)
+                Face6Walk.active = true;
+            if (Wood == flag)
+                Face6Wood.active = true;
+        }
+        if (FaceChoose.Face07C == flag)
+        {
+            if (Stand == flag)
+                Face7Stand.active = true;
+            if (Walk == flag)
+                Face7Walk.active = true;
+            if (Wood == flag)
+                Face7Wood.active = true;
+        }
+        // The early returns for face 8 give the same result as the blocks above, because nothing
+        // follows them.
+        if (FaceChoose.Face08C != flag)
+            return;
+        if (Stand == flag)
+            Face8Stand.active = true;
+        if (Walk == flag)
+            Face8Walk.active = true;
+        if (Wood != flag)
+            return;
+        Face8Wood.active = true;
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class FruitBow : MonoBehaviour
+{
+	public GameObject projectile2;
+	public virtual void Start()
+	{
+		
+	}
+
+	/// <summary>
+	/// Once any dead flag in fireeee is set, the object is detached and handed to physics as a
+	/// solid body.
+	/// </summary>
+	public virtual void Update()
+	{
+		bool isTrue = true;
+		if (fireeee.M1HDead == isTrue || fireeee.BodyDeads == isTrue || fireeee.LegDeads == isTrue || fireeee.HandDeads == isTrue)
+		{
+			rigidbody.isKinematic = false;
+			transform.parent = null;
+			collider.isTrigger = false;
+		}
+	}
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		GameObject clone = null;
+		// A hit counts only while nothing in fireeee is dead; each hit adds one to WinS and the
+		// spawned effect is removed after 5 seconds.
+		if (other.gameObject.tag == "Kinife" && fireeee.M1HDead == false && fireeee.BodyDeads == false && fireeee.LegDeads == false && fireeee.HandDeads == false)
+		{
+				Debug.Log("keyin");
+				clone = (GameObject) UnityEngine.Object.Instantiate(projectile2, transform.position, transform.rotation);
+				fireeee.WinS++;
+				UnityEngine.Object.Destroy(this.gameObject);
+				UnityEngine.Object.Destroy(clone,5);
+		}
+	}
+}

@@ -1,0 +1,89 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+/// <summary>
+/// Switches the player's animation among idle, shooting and death, based on static flags in fireeee
+/// and HealthBar.
+/// </summary>
+[Serializable]
+public class ManAn : MonoBehaviour
+{
+	public float WalkAnimSpeed = 1f;
+
+	public float RunAnimSpeed = 1f;
+
+	public float ShotAnimSpeed = 1f;
+
+	public float ShotBlendSpeed = 1f;
+
+	public float DownAnimSpeed = 0.05f;
+
+	public float DownBlendTime = 0.05f;
+
+	public float IdleBlendTime = 0.05f;
+
+	public float IdleBlendTime2 = 0.05f;
+
+	public float IdleAnimSpeed = 0.05f;
+
+	[NonSerialized]
+	public static bool GoalFail;
+
+	public float AngryAnimSpeed = 0.05f;
+
+	public float AngryBlendTime = 0.05f;
+
+	[NonSerialized]
+	public static int LeftAn;
+
+	public int speed;
+
+	public GameObject Man;
+
+	public bool DeadAn;
+
+	public virtual void Start()
+	{
+		base.animation.wrapMode = WrapMode.Loop;
+		base.animation.CrossFade("idle", IdleBlendTime);
+		base.animation["idle"].speed = IdleAnimSpeed;
+		// HandDead plays once instead of looping like the other clips, so the death pose holds at
+		// the end.
+		base.animation["HandDead"].wrapMode = WrapMode.Once;
+	}
+
+	public virtual void Update()
+	{
+		bool isTrue = true;
+		if (!fireeee.FireOk && !HealthBar.ManDead)
+		{
+			base.animation.CrossFade("idle", IdleBlendTime);
+			base.animation["idle"].speed = IdleAnimSpeed;
+		}
+		if (fireeee.FireOk == isTrue && !HealthBar.ManDead)
+		{
+			base.animation.CrossFade("Shot", ShotBlendSpeed);
+			base.animation["Shot"].speed = ShotAnimSpeed;
+		}
+		// DeadAn stops the death crossfade from restarting every frame. It is never reset in this
+		// class, so a reused object will not play the death animation again.
+		if (HealthBar.ManDead == isTrue && !DeadAn)
+		{
+			DeadAn = true;
+			// The death clip reuses the idle blend time and idle speed, not the Down or Angry
+			// settings.
+			base.animation.CrossFade("HandDead", IdleBlendTime);
+			base.animation["HandDead"].speed = IdleAnimSpeed;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+
+	static ManAn()
+	{
+	}
+}

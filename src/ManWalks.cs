@@ -1,0 +1,31 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+/// <summary>
+/// Once the round ends by win, death or loss, Walks is unparented so it stops following this
+/// object's transform.
+/// </summary>
+[Serializable]
+public class ManWalks : MonoBehaviour
+{
+	public GameObject Walks;
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		bool isTrue = true;
+		if (fireeee.WinTrue == isTrue || fireeee.DeadTrue == isTrue || fireeee.LoseTrue)
+		{
+			Walks.transform.parent = null;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+[System.Serializable]
+public class OverBlood : MonoBehaviour{
+
+public bool Bloodo=false;
+public GameObject Blood;	
+void Start () {
+	}
+
+void Update () {
+bool EnemyDead = true;
+GameObject BDead;
+// Bloodo latches after the first spawn, so one blood effect is created per player death, not one
+// per frame.
+if(HealthBar.ManDead == EnemyDead && !Bloodo){
+Bloodo = true;
+BDead = (GameObject)Instantiate(Blood, gameObject.transform.position, gameObject.transform.rotation);
+
+}
+}
+}

@@ -1,0 +1,51 @@
+/*
+ * Rescales every GUITexture and GUIText in the scene once, at start, from a 480 by 800 layout to
+ * the real screen. Each texture's inset position and size, and each text's pixel offset, is
+ * multiplied by the width and height ratios.
+ */
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Screenss : MonoBehaviour
+{
+    public Vector2 oriScale;
+
+    public Vector2 pixelOffset;
+
+    public Screenss()
+    {
+        oriScale = new Vector2(480f, 800f);
+    }
+
+    public virtual void Start()
+    {
+        GUITexture[] textures = (GUITexture[])FindObjectsOfType(typeof(GUITexture));
+        GUIText[] texts = (GUIText[])FindObjectsOfType(typeof(GUIText));
+        Vector2 factor = default(Vector2);
+        // For example, a 960 by 1600 screen gives factor (2, 2), so an inset of (10, 20, 100, 50)
+        // becomes (20, 40, 200, 100). Only active objects found at Start are scaled.
+        factor.x = (Single)Screen.width / 480f;
+        factor.y = (Single)Screen.height / 800f;
+        GUITexture texture;
+        Int32 i = 0;
+        GUITexture[] textureList = textures;
+        for (Int32 textureCount = ((Array)textureList).Length; i < textureCount; i++)
+        {
+            texture = textureList[i];
+            texture.pixelInset = new Rect(texture.pixelInset.x * factor.x, texture.pixelInset.y * factor.y, texture.pixelInset.width * factor.x, texture.pixelInset.height * factor.y);
+        }
+        GUIText text;
+        Int32 j = 0;
+        GUIText[] textList = texts;
+        for (Int32 textCount = ((Array)textList).Length; j < textCount; j++)
+        {
+            text = textList[j];
+            text.pixelOffset = new Vector3(text.pixelOffset.x * factor.x, text.pixelOffset.y * factor.y);
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}
