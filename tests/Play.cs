@@ -11,7 +11,7 @@ using UnityEngine;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
-public abstract class Play
+public abstract class Play : IDisposable
 {
     protected Play()
     {
@@ -23,6 +23,11 @@ public abstract class Play
         // A new start: no stage unlocked yet.
         foreach (FieldInfo flag in typeof(LoadStage).GetFields(BindingFlags.Public | BindingFlags.Static))
             flag.SetValue(null, 0);
+    }
+
+    public void Dispose()
+    {
+        File.Delete(PlayerPrefs.file);
     }
 
     /// <summary>

@@ -2,6 +2,7 @@
  * Jobs 6 to 11: the throw, the stage outcome, the knife's contacts, the pause and result panel,
  * the health bar and score mode.
  */
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -343,21 +344,22 @@ public class StageTests : Play
     [Fact]
     public void ScoreModeShowsTheScoreAndKeepsTheBestWhenTheStageIsOver()
     {
-        ScoreMode.BestScores = 20;
+        ScoreMode.BestScores = 30;
         ScoreMode.Score = 30;
         fireeee.OverOk = false;
         Scene(() => Add<ScoreMode>("Score").ScoreModeOk = true);
         Host.Frame();
         Assert.True(ScoreMode.ScoreMode1);
         Assert.Equal(new[] { "Score30" }, Shown());
-        Assert.Equal(20, ScoreMode.BestScores);
+        Assert.Empty(File.ReadAllLines(PlayerPrefs.file));
         fireeee.OverOk = true;
         Host.Frame();
-        Assert.Equal(30, ScoreMode.BestScores);
-        PlayerPrefs.file = PlayerPrefs.file;
-        Assert.Equal(30, PlayerPrefs.GetInt("BestScores", 0));
+        Assert.Equal(new[] { "BestScores=30" }, File.ReadAllLines(PlayerPrefs.file));
+        ScoreMode.Score = 40;
+        Host.Frame();
+        Assert.Equal(40, ScoreMode.BestScores);
         ScoreMode.Score = 10;
         Host.Frame();
-        Assert.Equal(30, ScoreMode.BestScores);
+        Assert.Equal(new[] { "BestScores=40" }, File.ReadAllLines(PlayerPrefs.file));
     }
 }
