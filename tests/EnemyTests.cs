@@ -92,10 +92,7 @@ public class EnemyTests : Play
         Assert.Equal("HeadDead", zombie.animation.played.Last());
         Contact(head, "OnCollisionEnter", "Kinife");
         Assert.Equal(1, fireeee.WinS);
-        Seconds(2.9f);
-        Assert.True(chaser.gameObject);
-        Seconds(0.2f);
-        Assert.False(chaser.gameObject);
+        GoneAfter(chaser.gameObject, 3);
     }
 
     [Fact]

@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using Xunit;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -68,6 +69,17 @@ public abstract class Play : IDisposable
     protected static void Seconds(float seconds)
     {
         Host.Frames((int)Math.Round(seconds / Host.step));
+    }
+
+    /// <summary>
+    /// The object is still there a little before the seconds have passed and gone a little after.
+    /// </summary>
+    protected static void GoneAfter(GameObject go, float seconds)
+    {
+        Seconds(seconds - 0.1f);
+        Assert.True(go);
+        Seconds(0.2f);
+        Assert.False(go);
     }
 
     protected static void Touch(float x, float y)

@@ -349,10 +349,7 @@ public class SceneTests : Play
         Assert.InRange(speed.animation["Fly"].speed, 0.7f, 1.5f);
         Host.Frames(2);
         Assert.Equal(Vector3.zero, shrink.transform.localScale);
-        Seconds(0.4f);
-        Assert.True(timed.gameObject);
-        Seconds(0.1f);
-        Assert.False(timed.gameObject);
+        GoneAfter(timed.gameObject, 0.5f);
     }
 
     [Fact]
@@ -382,10 +379,7 @@ public class SceneTests : Play
         Contact(rat.gameObject, "OnCollisionEnter", "Kinife");
         Assert.False(rat.rigidbody.isKinematic);
         Assert.False(rat.animation.isPlaying);
-        Seconds(1.9f);
-        Assert.True(rat.gameObject);
-        Seconds(0.2f);
-        Assert.False(rat.gameObject);
+        GoneAfter(rat.gameObject, 2);
 
         TextWriter console = Console.Out;
         StringWriter log = new StringWriter();

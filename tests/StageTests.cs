@@ -189,10 +189,7 @@ public class StageTests : Play
         Assert.False(((Rote)knife.V.GetComponent(typeof(Rote))).enabled);
         Assert.Same(wood.transform, knife.transform.parent);
         Assert.Equal(new[] { "Launch", "Shot" }, Played(knife));
-        Seconds(2.9f);
-        Assert.True(knife.gameObject);
-        Seconds(0.2f);
-        Assert.False(knife.gameObject);
+        GoneAfter(knife.gameObject, 3);
     }
 
     [Fact]
