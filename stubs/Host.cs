@@ -50,11 +50,7 @@ namespace UnityEngine
             now = frame * (double)step;
             MonoBehaviour[] scripts = Scene.SelectMany(go => go.components).OfType<MonoBehaviour>().ToArray();
             foreach (MonoBehaviour script in scripts)
-                if (Runs(script) && !script.awoken)
-                {
-                    script.awoken = true;
-                    Call(script, "Awake");
-                }
+                Wake(script);
             foreach (MonoBehaviour script in scripts)
                 if (Runs(script) && !script.started)
                 {
@@ -186,11 +182,7 @@ namespace UnityEngine
                 moved.position = moved.position + shift;
             copy.transform.rotation = rotation;
             foreach (MonoBehaviour script in copies.Values.OfType<MonoBehaviour>())
-                if (Runs(script))
-                {
-                    script.awoken = true;
-                    Call(script, "Awake");
-                }
+                Wake(script);
             return component != null ? copies[component] : copy;
         }
 
@@ -238,6 +230,16 @@ namespace UnityEngine
                 part.destroyed = true;
             go.transform.parent = null;
             Scene.Remove(go);
+        }
+
+        // Awake runs once, the first time the script could run.
+        static void Wake(MonoBehaviour script)
+        {
+            if (Runs(script) && !script.awoken)
+            {
+                script.awoken = true;
+                Call(script, "Awake");
+            }
         }
 
         static bool Runs(MonoBehaviour script)
