@@ -32,9 +32,8 @@ public class Cross : MonoBehaviour
 
     public virtual void Start()
     {
-        // The position is in unscaled screen pixels. For example, a 1080-wide screen and a 64-wide
-        // texture give x = 508, which OnGUI then multiplies by scale.
-        position = new Rect((float)((Screen.width - crosshairTexture.width) / 2), (float)((Screen.height - crosshairTexture.height) / 2), (float)crosshairTexture.width, (float)crosshairTexture.height);
+        // The position is in the 480 by 800 base, which OnGUI then multiplies by scale.
+        position = new Rect((float)((baseW - crosshairTexture.width) / 2), (float)((baseH - crosshairTexture.height) / 2), (float)crosshairTexture.width, (float)crosshairTexture.height);
     }
 
     public virtual void OnGUI()

@@ -213,9 +213,12 @@ public class SceneTests : Play
         ScoreMode.ScoreMode1 = true;
         SLevel1.levels = 20;
         CrossHair.OriginalOn = false;
+        Screen.width = 720;
+        Screen.height = 1200;
         Scene(() => Hud(true));
         Host.Frame();
         Assert.Equal(new[] { "Wind0", "Level20", "Cross" }, Shown().Select(label => label.StartsWith("Wind") ? "Wind0" : label));
+        Assert.Equal(new Rect(312, 552, 96, 96), GUI.screen.Single(drawn => drawn.label == "Cross").rect);
         Assert.True(DesInFo.InFo1);
     }
 
