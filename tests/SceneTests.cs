@@ -218,7 +218,7 @@ public class SceneTests : Play
         Scene(() => Hud(true));
         Host.Frame();
         Assert.Equal(new[] { "Wind0", "Level20", "Cross" }, Shown().Select(label => label.StartsWith("Wind") ? "Wind0" : label));
-        Assert.Equal(new Rect(312, 552, 96, 96), GUI.screen.Single(drawn => drawn.label == "Cross").rect);
+        Assert.Equal(new Rect(312, 552, 96, 96), Drawn("Cross"));
         Assert.True(DesInFo.InFo1);
     }
 
