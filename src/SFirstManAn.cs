@@ -147,8 +147,8 @@ public class SFirstManAn : MonoBehaviour
         if (fireeee.HandDeads == flag && !HandStop2)
         {
             HandStop2 = true;
-            animation.CrossFade("HandDead", BodyDBlendTime);
-            animation["HandDead"].speed = BodyDAnimSpeed;
+            animation.CrossFade("HandDead", HandDBlendTime);
+            animation["HandDead"].speed = HandDAnimSpeed;
             audio.PlayOneShot(HandSound);
             fireeee.Over = true;
         }

@@ -62,16 +62,15 @@ GameObject FindClosestWiz () {
             if (curDistance < distance) {
                 closest = go;
                 distance = curDistance;
-                // As in the search above, the parent ends on the nearest head, but an effect is
-                // spawned for every closer candidate met along the way, not just the final one.
+                // As in the search above, the parent ends on the nearest head.
                 gameObject.transform.parent=closest.transform;
-				
-			    GameObject Wizhpars;
-				Wizhpars = (GameObject)Instantiate(projectile3, closest.transform.position, closest.transform.rotation);
-	
-	
             }
 			
+        }
+        // The effect is spawned once, at the nearest head.
+        if (closest != null) {
+		    GameObject Wizhpars;
+			Wizhpars = (GameObject)Instantiate(projectile3, closest.transform.position, closest.transform.rotation);
         }
 
         return closest;

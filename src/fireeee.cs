@@ -210,8 +210,9 @@ if(!KOut && Kin > 0)
         for (int i = 0; i < touchCount; i++)
         {
             Touch thisTouch = Input.GetTouch(i);
-			// Touches on UpButton or during pause are ignored, so pressing a button doesn't throw.
-			if(!UpButton.HitTest(thisTouch.position) && !GameButton.PauseOk)
+			// Touches on UpButton or during pause are ignored, so pressing a button doesn't throw, and
+			// only a touch that has just begun throws, so a held finger throws once.
+			if(!UpButton.HitTest(thisTouch.position) && !GameButton.PauseOk && thisTouch.phase == TouchPhase.Began)
 			{
 			FireOk = true;
 			 StartCoroutine( Fire() );

@@ -20,6 +20,7 @@ public GameObject Blood;
   K.SetActiveRecursively(true);
   W.SetActiveRecursively(true);
   L.SetActiveRecursively(true);
+  P.SetActiveRecursively(true);
   Blood.SetActiveRecursively(true);
     GUITexture[] t = (GUITexture[]) GameObject.FindObjectsOfType(typeof(GUITexture));
     GUIText[] tt = (GUIText[]) GameObject.FindObjectsOfType(typeof(GUIText));

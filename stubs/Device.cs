@@ -22,6 +22,7 @@ namespace UnityEngine
     public enum TouchPhase
     {
         Began,
+        Stationary,
         Ended
     }
 

@@ -293,6 +293,7 @@ public class SceneTests : Play
         });
         Host.Frame();
         Assert.Equal(new Rect(20, 60, 200, 150), ((GUITexture)fitter.K.GetComponent(typeof(GUITexture))).pixelInset);
+        Assert.Equal(new Rect(20, 60, 200, 150), ((GUITexture)fitter.P.GetComponent(typeof(GUITexture))).pixelInset);
         Assert.False(fitter.K.active || fitter.W.active || fitter.L.active || fitter.P.active || fitter.Blood.active);
     }
 

@@ -81,9 +81,17 @@ public class StageTests : Play
     }
 
     [Fact]
-    public void NoThrowOnTwoTouchesOnTheUpButtonOrWithNoKnivesLeft()
+    public void NoThrowOnTwoTouchesOnTheUpButtonFromAHeldFingerOrWithNoKnivesLeft()
     {
-        Stage(1);
+        Stage(3);
+        Touch(100, 100);
+        Host.Frame();
+        for (int i = 0; i < 2 / Host.step; i++)
+        {
+            Input.touches.Add(new Touch(new Vector2(100, 100), TouchPhase.Stationary));
+            Host.Frame();
+        }
+        Assert.Equal(2, fireeee.Kin);
         Touch(100, 100);
         Touch(200, 200);
         Host.Frame();
