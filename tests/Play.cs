@@ -82,9 +82,9 @@ public abstract class Play : IDisposable
         Assert.False(go);
     }
 
-    protected static void Touch(float x, float y)
+    protected static void Touch(float x, float y, TouchPhase phase = TouchPhase.Began)
     {
-        Input.touches.Add(new Touch(new Vector2(x, y), TouchPhase.Began));
+        Input.touches.Add(new Touch(new Vector2(x, y), phase));
     }
 
     protected static void Click(string label)

@@ -88,7 +88,7 @@ public class StageTests : Play
         Host.Frame();
         for (int i = 0; i < 2 / Host.step; i++)
         {
-            Input.touches.Add(new Touch(new Vector2(100, 100), TouchPhase.Stationary));
+            Touch(100, 100, TouchPhase.Stationary);
             Host.Frame();
         }
         Assert.Equal(2, fireeee.Kin);
