@@ -1,5 +1,5 @@
 /*
- * Jobs 12 to 17: the zombie horde, the zombie, the player hurt, skulls, wizards and the fruit.
+ * The zombie horde, the zombie, the player hurt, skulls, wizards and the fruit.
  */
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,5 @@
 /*
- * Jobs 1 to 5: the main menu, the stage select, the unlocks kept, the loading screen and the stage
+ * The main menu, the stage select, the unlocks kept, the loading screen and the stage
  * start scripts.
  */
 using System;

@@ -1,5 +1,5 @@
 /*
- * Jobs 18 to 23: the figures' reactions, the face choice, the stage HUD, aim and follow, the GUI
+ * The figures' reactions, the face choice, the stage HUD, aim and follow, the GUI
  * fitted to the screen and the scene effects.
  */
 using System;

@@ -1,5 +1,5 @@
 /*
- * Jobs 6 to 11: the throw, the stage outcome, the knife's contacts, the pause and result panel,
+ * The throw, the stage outcome, the knife's contacts, the pause and result panel,
  * the health bar and score mode.
  */
 using System.IO;
