@@ -26,20 +26,17 @@ public class CamDeadOk : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-        if (HealthBar.ManDead == flag)
+        if (HealthBar.ManDead)
         {
-            bool camRo = CamRo;
-            if (!camRo)
+            if (!CamRo)
             {
                 gameObject.transform.parent = GameObject.Find("MyHead").transform;
                 StartCoroutine_Auto(Ro());
             }
         }
-        bool manDeadS = ManDeadS;
-        if (!manDeadS)
+        if (!ManDeadS)
         {
-            if (HealthBar.ManDead == flag)
+            if (HealthBar.ManDead)
             {
                 audio.PlayOneShot(DeadSound);
                 // Latching ManDeadS means PlayOneShot fires only on the first frame that sees the

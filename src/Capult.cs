@@ -60,8 +60,6 @@ public class Capult : MonoBehaviour
 
     public virtual void OnCollisionEnter(Collision collision)
     {
-        // flag1 is always true, so the comparison further down only tests fireeee.GameMode2Ok.
-        var flag1 = true;
         // The round is lost when fireeee.Kin is 0, fireeee.WinOk is false and the hit object is a
         // wall, any of the ten body-part tags or Wiz. HeadSkull is the one tag handled below that
         // never sets Lose.
@@ -84,7 +82,7 @@ public class Capult : MonoBehaviour
             audio.PlayOneShot(ShotSound);
             // In that mode the projectile becomes a child of the object named WoodI and follows it
             // until removal. Setting parent keeps its current world position.
-            if (fireeee.GameMode2Ok == flag1)
+            if (fireeee.GameMode2Ok)
                 gameObject.transform.parent = GameObject.Find("WoodI").transform;
         }
         if (collision.gameObject.tag == "HeadSkull")

@@ -16,8 +16,7 @@ public class CapultBlood : MonoBehaviour
 
     public virtual void Update()
     {
-        var flag = true;
-        if (Capult.BloodTag != flag)
+        if (!Capult.BloodTag)
             return;
         GameObject bloodInstance = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
         Capult.BloodTag = false;

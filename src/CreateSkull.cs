@@ -44,8 +44,7 @@ public class CreateSkull : MonoBehaviour
 
     public virtual void Create()
     {
-        bool flag = true;
-        if (DesInFo.InFo1 == flag)
+        if (DesInFo.InFo1)
         {
             float num = Times;
             if (!(num >= 0))

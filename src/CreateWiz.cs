@@ -41,8 +41,7 @@ public class CreateWiz : MonoBehaviour
 
     public virtual IEnumerator ApplyDamageWiz(bool damageWiz)
     {
-        bool flag = true;
-        if (damageWiz == flag && CreateInt > 0)
+        if (damageWiz && CreateInt > 0)
         {
             CreateInt--;
             yield return new WaitForSeconds(CreateTime);

@@ -78,8 +78,7 @@ public class CreateZomNew : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-        if (DesInFo.InFo1 == flag)
+        if (DesInFo.InFo1)
         {
             Times -= Time.deltaTime;
         }

@@ -21,8 +21,7 @@ public class CrossHair : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        var flag = true;
-        if (OriginalOn != flag)
+        if (!OriginalOn)
             return;
         GUI.DrawTexture(position, crosshairTexture);
     }

@@ -61,8 +61,7 @@ public class EmAi : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-        if (StopOk == flag)
+        if (StopOk)
         {
             moveSpeed = 0;
         }
@@ -105,9 +104,7 @@ public class EmAi : MonoBehaviour
 
     public virtual void ApplyStop(bool Stop)
     {
-        bool flag = true;
-        bool flag1 = Stop == flag;
-        if (flag1)
+        if (Stop)
         {
             StopOk = true;
         }
@@ -115,9 +112,7 @@ public class EmAi : MonoBehaviour
 
     public virtual void ApplyDamageAttack(bool damageattack)
     {
-        bool flag = true;
-        bool flag1 = damageattack == flag;
-        if (flag1)
+        if (damageattack)
         {
             StopOk = true;
         }

@@ -48,84 +48,82 @@ public class FaceChange : MonoBehaviour
 
     public virtual void Update()
     {
-        // flag is always true, so each comparison only tests the boolean on its left.
-        var flag = true;
         // The face checks do not exclude each other: if two FaceChoose flags are true, the
         // variants of both faces are activated.
-        if (FaceChoose.Face01C == flag)
+        if (FaceChoose.Face01C)
         {
             // A variant field is only accessed when its boolean is true, so variants this
             // component does not use can be left unassigned.
-            if (Stand == flag)
+            if (Stand)
                 Face1Stand.active = true;
-            if (Walk == flag)
+            if (Walk)
                 Face1Walk.active = true;
-            if (Wood == flag)
+            if (Wood)
                 Face1Wood.active = true;
         }
-        if (FaceChoose.Face02C == flag)
+        if (FaceChoose.Face02C)
         {
-            if (Stand == flag)
+            if (Stand)
                 Face2Stand.active = true;
-            if (Walk == flag)
+            if (Walk)
                 Face2Walk.active = true;
-            if (Wood == flag)
+            if (Wood)
                 Face2Wood.active = true;
         }
-        if (FaceChoose.Face03C == flag)
+        if (FaceChoose.Face03C)
         {
-            if (Stand == flag)
+            if (Stand)
                 Face3Stand.active = true;
-            if (Walk == flag)
+            if (Walk)
                 Face3Walk.active = true;
-            if (Wood == flag)
+            if (Wood)
                 Face3Wood.active = true;
         }
-        if (FaceChoose.Face04C == flag)
+        if (FaceChoose.Face04C)
         {
-            if (Stand == flag)
+            if (Stand)
                 Face4Stand.active = true;
-            if (Walk == flag)
+            if (Walk)
                 Face4Walk.active = true;
-            if (Wood == flag)
+            if (Wood)
                 Face4Wood.active = true;
         }
-        if (FaceChoose.Face05C == flag)
+        if (FaceChoose.Face05C)
         {
-            if (Stand == flag)
+            if (Stand)
                 Face5Stand.active = true;
-            if (Walk == flag)
+            if (Walk)
                 Face5Walk.active = true;
-            if (Wood == flag)
+            if (Wood)
                 Face5Wood.active = true;
         }
-        if (FaceChoose.Face06C == flag)
+        if (FaceChoose.Face06C)
         {
-            if (Stand == flag)
+            if (Stand)
                 Face6Stand.active = true;
-            if (Walk == flag)
+            if (Walk)
                 Face6Walk.active = true;
-            if (Wood == flag)
+            if (Wood)
                 Face6Wood.active = true;
         }
-        if (FaceChoose.Face07C == flag)
+        if (FaceChoose.Face07C)
         {
-            if (Stand == flag)
+            if (Stand)
                 Face7Stand.active = true;
-            if (Walk == flag)
+            if (Walk)
                 Face7Walk.active = true;
-            if (Wood == flag)
+            if (Wood)
                 Face7Wood.active = true;
         }
         // The early returns for face 8 give the same result as the blocks above, because nothing
         // follows them.
-        if (FaceChoose.Face08C != flag)
+        if (!FaceChoose.Face08C)
             return;
-        if (Stand == flag)
+        if (Stand)
             Face8Stand.active = true;
-        if (Walk == flag)
+        if (Walk)
             Face8Walk.active = true;
-        if (Wood != flag)
+        if (!Wood)
             return;
         Face8Wood.active = true;
     }

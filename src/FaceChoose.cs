@@ -71,11 +71,10 @@ public class FaceChoose : MonoBehaviour
 
     public virtual void Update()
     {
-        bool isTrue = true;
         Debug.Log(FaceChooseOk);
         // With NoFaceChoose set, the chooser is skipped: selection counts as done and Cant blocks
         // every touch branch below.
-        if (NoFaceChoose == isTrue)
+        if (NoFaceChoose)
         {
             FaceChooseOk = true;
             Cant = true;
@@ -84,7 +83,7 @@ public class FaceChoose : MonoBehaviour
 
         // Once selection is done, the locked faces are hidden every frame, overriding the unlock
         // checks that follow.
-        if (FaceChooseOk == isTrue)
+        if (FaceChooseOk)
         {
             Face02Gui.active = false;
 

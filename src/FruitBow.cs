@@ -16,8 +16,7 @@ public class FruitBow : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool isTrue = true;
-		if (fireeee.M1HDead == isTrue || fireeee.BodyDeads == isTrue || fireeee.LegDeads == isTrue || fireeee.HandDeads == isTrue)
+		if (fireeee.M1HDead || fireeee.BodyDeads || fireeee.LegDeads || fireeee.HandDeads)
 		{
 			rigidbody.isKinematic = false;
 			transform.parent = null;

@@ -21,8 +21,7 @@ public class GameButton : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool isTrue = true;
-		if (PauseOk == isTrue)
+		if (PauseOk)
 			PauseGui.SetActiveRecursively(true);
 		if (PauseOk == false)
 			PauseGui.SetActiveRecursively(false);

@@ -14,8 +14,7 @@ public class HeadP : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        bool isTrue = true;
-        if (Capult.HeadHit == isTrue)
+        if (Capult.HeadHit)
             particleSystem.Play();
 
     }

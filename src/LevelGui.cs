@@ -46,12 +46,9 @@ public class LevelGui : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool flag = true;
         GUIUtility.ScaleAroundPivot(scale, Vector2.zero);
         GUI.skin = StartSkin;
-        bool flag1 = ScoreMode.ScoreMode1;
-        bool flag2 = !flag1;
-        if (flag2)
+        if (!ScoreMode.ScoreMode1)
         {
             // Button1Pos is the button's centre, so the rect starts half a size up and to the
             // left. With the defaults, a 0.5 square sits at 0.25,0.25 before scaling.
@@ -59,8 +56,7 @@ public class LevelGui : MonoBehaviour
             {
             }
         }
-        bool flag3 = ScoreMode.ScoreMode1 == flag;
-        if (flag3)
+        if (ScoreMode.ScoreMode1)
         {
             if (GUI.Button(new Rect(Button1Pos.x - Button1Size.x / 2, Button1Pos.y - Button1Size.y / 2, Button1Size.x, Button1Size.y), "Level" + SLevel1.levels))
             {

@@ -56,20 +56,19 @@ public class ManAn : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool isTrue = true;
 		if (!fireeee.FireOk && !HealthBar.ManDead)
 		{
 			base.animation.CrossFade("idle", IdleBlendTime);
 			base.animation["idle"].speed = IdleAnimSpeed;
 		}
-		if (fireeee.FireOk == isTrue && !HealthBar.ManDead)
+		if (fireeee.FireOk && !HealthBar.ManDead)
 		{
 			base.animation.CrossFade("Shot", ShotBlendSpeed);
 			base.animation["Shot"].speed = ShotAnimSpeed;
 		}
 		// DeadAn stops the death crossfade from restarting every frame. It is never reset in this
 		// class, so a reused object will not play the death animation again.
-		if (HealthBar.ManDead == isTrue && !DeadAn)
+		if (HealthBar.ManDead && !DeadAn)
 		{
 			DeadAn = true;
 			// The death clip reuses the idle blend time and idle speed, not the Down or Angry

@@ -18,8 +18,7 @@ public class ManWalks : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool isTrue = true;
-		if (fireeee.WinTrue == isTrue || fireeee.DeadTrue == isTrue || fireeee.LoseTrue)
+		if (fireeee.WinTrue || fireeee.DeadTrue || fireeee.LoseTrue)
 		{
 			Walks.transform.parent = null;
 		}

@@ -190,9 +190,6 @@ public class Menu1 : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		// Test is compared against this local rather than tested directly; the comparison gives
-		// the same result as reading Test on its own.
-		bool isTrue = true;
 		GUI.skin = StartSkin;
 		// Scales everything drawn afterwards from the top-left corner, so all Rect values below
 		// are in 480x800 layout units, not screen pixels.
@@ -209,7 +206,7 @@ public class Menu1 : MonoBehaviour
 		}
 		// Every level button uses Button1Size, so all level buttons are the same size. The
 		// per-level Pos fields only move them.
-		if (LoadStage.level2go == 1 || Test == isTrue)
+		if (LoadStage.level2go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button2Pos.x - Button1Size.x / 2f, Button2Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "2"))
 			{
@@ -218,7 +215,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level3go == 1 || Test == isTrue)
+		if (LoadStage.level3go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button3Pos.x - Button1Size.x / 2f, Button3Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "3"))
 			{
@@ -226,7 +223,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level4go == 1 || Test == isTrue)
+		if (LoadStage.level4go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button4Pos.x - Button1Size.x / 2f, Button4Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "4"))
 			{
@@ -234,7 +231,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level5go == 1 || Test == isTrue)
+		if (LoadStage.level5go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button5Pos.x - Button1Size.x / 2f, Button5Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "5"))
 			{
@@ -242,7 +239,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level6go == 1 || Test == isTrue)
+		if (LoadStage.level6go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button6Pos.x - Button1Size.x / 2f, Button6Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "6"))
 			{
@@ -250,7 +247,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level7go == 1 || Test == isTrue)
+		if (LoadStage.level7go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button7Pos.x - Button1Size.x / 2f, Button7Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "7"))
 			{
@@ -258,7 +255,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level8go == 1 || Test == isTrue)
+		if (LoadStage.level8go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button8Pos.x - Button1Size.x / 2f, Button8Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "8"))
 			{
@@ -266,7 +263,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level9go == 1 || Test == isTrue)
+		if (LoadStage.level9go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button9Pos.x - Button1Size.x / 2f, Button9Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "9"))
 			{
@@ -274,7 +271,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level10go == 1 || Test == isTrue)
+		if (LoadStage.level10go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button10Pos.x - Button1Size.x / 2f, Button10Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "10"))
 			{
@@ -282,7 +279,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level11go == 1 || Test == isTrue)
+		if (LoadStage.level11go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button11Pos.x - Button1Size.x / 2f, Button11Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "11"))
 			{
@@ -290,7 +287,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level12go == 1 || Test == isTrue)
+		if (LoadStage.level12go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button12Pos.x - Button1Size.x / 2f, Button12Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "12"))
 			{
@@ -298,7 +295,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level13go == 1 || Test == isTrue)
+		if (LoadStage.level13go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button13Pos.x - Button1Size.x / 2f, Button13Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "13"))
 			{
@@ -306,7 +303,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level14go == 1 || Test == isTrue)
+		if (LoadStage.level14go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button14Pos.x - Button1Size.x / 2f, Button14Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "14"))
 			{
@@ -314,7 +311,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level15go == 1 || Test == isTrue)
+		if (LoadStage.level15go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button15Pos.x - Button1Size.x / 2f, Button15Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "15"))
 			{
@@ -322,7 +319,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level16go == 1 || Test == isTrue)
+		if (LoadStage.level16go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button16Pos.x - Button1Size.x / 2f, Button16Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "16"))
 			{
@@ -330,7 +327,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level17go == 1 || Test == isTrue)
+		if (LoadStage.level17go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button17Pos.x - Button1Size.x / 2f, Button17Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "17"))
 			{
@@ -338,7 +335,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level18go == 1 || Test == isTrue)
+		if (LoadStage.level18go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button18Pos.x - Button1Size.x / 2f, Button18Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "18"))
 			{
@@ -346,7 +343,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level19go == 1 || Test == isTrue)
+		if (LoadStage.level19go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button19Pos.x - Button1Size.x / 2f, Button19Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "19"))
 			{
@@ -354,7 +351,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level20go == 1 || Test == isTrue)
+		if (LoadStage.level20go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button20Pos.x - Button1Size.x / 2f, Button20Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "20"))
 			{
@@ -362,7 +359,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level21go == 1 || Test == isTrue)
+		if (LoadStage.level21go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button21Pos.x - Button1Size.x / 2f, Button21Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "21"))
 			{
@@ -370,7 +367,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level22go == 1 || Test == isTrue)
+		if (LoadStage.level22go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button22Pos.x - Button1Size.x / 2f, Button22Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "22"))
 			{
@@ -378,7 +375,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level23go == 1 || Test == isTrue)
+		if (LoadStage.level23go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button23Pos.x - Button1Size.x / 2f, Button23Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "23"))
 			{
@@ -386,7 +383,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level24go == 1 || Test == isTrue)
+		if (LoadStage.level24go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button24Pos.x - Button1Size.x / 2f, Button24Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "24"))
 			{
@@ -394,7 +391,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level25go == 1 || Test == isTrue)
+		if (LoadStage.level25go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button25Pos.x - Button1Size.x / 2f, Button25Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "25"))
 			{
@@ -402,7 +399,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level26go == 1 || Test == isTrue)
+		if (LoadStage.level26go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button26Pos.x - Button1Size.x / 2f, Button26Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "26"))
 			{
@@ -410,7 +407,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level27go == 1 || Test == isTrue)
+		if (LoadStage.level27go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button27Pos.x - Button1Size.x / 2f, Button27Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "27"))
 			{
@@ -418,7 +415,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level28go == 1 || Test == isTrue)
+		if (LoadStage.level28go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button28Pos.x - Button1Size.x / 2f, Button28Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "28"))
 			{
@@ -426,7 +423,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level29go == 1 || Test == isTrue)
+		if (LoadStage.level29go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button29Pos.x - Button1Size.x / 2f, Button29Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "29"))
 			{
@@ -434,7 +431,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level30go == 1 || Test == isTrue)
+		if (LoadStage.level30go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button30Pos.x - Button1Size.x / 2f, Button30Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "30"))
 			{
@@ -442,7 +439,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level31go == 1 || Test == isTrue)
+		if (LoadStage.level31go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button31Pos.x - Button1Size.x / 2f, Button31Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "31"))
 			{
@@ -450,7 +447,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level32go == 1 || Test == isTrue)
+		if (LoadStage.level32go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button32Pos.x - Button1Size.x / 2f, Button32Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "32"))
 			{
@@ -458,7 +455,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level33go == 1 || Test == isTrue)
+		if (LoadStage.level33go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button33Pos.x - Button1Size.x / 2f, Button33Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "33"))
 			{
@@ -466,7 +463,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level34go == 1 || Test == isTrue)
+		if (LoadStage.level34go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button34Pos.x - Button1Size.x / 2f, Button34Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "34"))
 			{
@@ -474,7 +471,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level35go == 1 || Test == isTrue)
+		if (LoadStage.level35go == 1 || Test)
 		{
 			if (GUI.Button(new Rect(Button35Pos.x - Button1Size.x / 2f, Button35Pos.y - Button1Size.y / 2f, Button1Size.x, Button1Size.y), "35"))
 			{
@@ -482,7 +479,7 @@ public class Menu1 : MonoBehaviour
 				Application.LoadLevel("preload");
 			}
 		}
-		if (LoadStage.level36go == 1 || Test == isTrue)
+		if (LoadStage.level36go == 1 || Test)
 		{
 			// Button 36 is labelled "?" and only sets levelgo. It does not load "preload", so
 			// pressing it has no visible effect on this screen. If "preload" is opened later,

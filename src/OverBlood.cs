@@ -9,11 +9,10 @@ void Start () {
 	}
 
 void Update () {
-bool EnemyDead = true;
 GameObject BDead;
 // Bloodo latches after the first spawn, so one blood effect is created per player death, not one
 // per frame.
-if(HealthBar.ManDead == EnemyDead && !Bloodo){
+if(HealthBar.ManDead && !Bloodo){
 Bloodo = true;
 BDead = (GameObject)Instantiate(Blood, gameObject.transform.position, gameObject.transform.rotation);
 

@@ -17,8 +17,7 @@ public class RatWalk : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool isTrue = true;
-		if (fireeee.RatTrue == isTrue)
+		if (fireeee.RatTrue)
 		{
 			Walks.active = false;
 		}

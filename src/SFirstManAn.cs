@@ -133,10 +133,8 @@ public class SFirstManAn : MonoBehaviour
 
     public virtual void Update()
     {
-        Boolean flag = true;
-        // flag is just true. The leg hit borrows the idle blend time and speed fields rather than
-        // having its own.
-        if (fireeee.LegDeads == flag && !LegStop2)
+        // The leg hit borrows the idle blend time and speed fields rather than having its own.
+        if (fireeee.LegDeads && !LegStop2)
         {
             LegStop2 = true;
             animation.CrossFade("LegDead", IdleBlendTime);
@@ -144,7 +142,7 @@ public class SFirstManAn : MonoBehaviour
             audio.PlayOneShot(LegSound);
             fireeee.Over = true;
         }
-        if (fireeee.HandDeads == flag && !HandStop2)
+        if (fireeee.HandDeads && !HandStop2)
         {
             HandStop2 = true;
             animation.CrossFade("HandDead", HandDBlendTime);
@@ -152,7 +150,7 @@ public class SFirstManAn : MonoBehaviour
             audio.PlayOneShot(HandSound);
             fireeee.Over = true;
         }
-        if (fireeee.BodyDeads == flag && !BodyStop2)
+        if (fireeee.BodyDeads && !BodyStop2)
         {
             // A body hit clears the hand, leg and head hit flags. The head branch below then skips
             // this frame, and later checks see those flags as false.
@@ -165,7 +163,7 @@ public class SFirstManAn : MonoBehaviour
             fireeee.Over = true;
             audio.PlayOneShot(BodySound);
         }
-        if (fireeee.M1HDead == flag && !HeadStop2)
+        if (fireeee.M1HDead && !HeadStop2)
         {
             // A head hit reuses BodySound and clears the other three hit flags, so only the head
             // death plays.
@@ -180,7 +178,7 @@ public class SFirstManAn : MonoBehaviour
         }
         // The hit branches run first and set fireeee.Over, so a hit in the same frame blocks both
         // outcome clips. WinOk cross-fades to LoseAn.
-        if (fireeee.WinOk == flag && !WinO && !fireeee.Over)
+        if (fireeee.WinOk && !WinO && !fireeee.Over)
         {
             animation.CrossFade("LoseAn", LoseDBlendTime);
             animation["LoseAn"].speed = LoseDAnimSpeed;
@@ -188,7 +186,7 @@ public class SFirstManAn : MonoBehaviour
         }
         // Lose plays WinDance, and it also yields to WinOk. If both are set in one frame, only
         // LoseAn plays.
-        if (fireeee.Lose == flag && !LoseOk && !fireeee.WinOk && !fireeee.Over)
+        if (fireeee.Lose && !LoseOk && !fireeee.WinOk && !fireeee.Over)
         {
             animation.CrossFade("WinDance", WinDBlendTime);
             animation["WinDance"].speed = WinDAnimSpeed;

@@ -21,10 +21,9 @@ public static int BestScores;
 	}
 
 	void Update () {
-	bool Ok=true;
 	// Best score is saved only when the game is over and score mode is on; ties also rewrite the
 	// stored value.
-	if(fireeee.OverOk==Ok && ScoreMode1==Ok)
+	if(fireeee.OverOk && ScoreMode1)
 	if(BestScores<=Score){
 	BestScores=Score;
 	PlayerPrefs.SetInt( "BestScores",BestScores);
@@ -39,11 +38,10 @@ public static int BestScores;
 	}
 	
 	void OnGUI(){
-	bool Ok =true;	
 		GUIUtility.ScaleAroundPivot(scale, Vector2.zero);
 	GUI.skin = StartSkin;
 	// The score button is only drawn when score mode was enabled at Start.
-	if(ScoreMode1==Ok)
+	if(ScoreMode1)
 	if(GUI.Button (new Rect (Button1Pos.x-Button1Size.x/2, Button1Pos.y-Button1Size.y/2, Button1Size.x, Button1Size.y ), "Score" + Score)){}
 	}
 }

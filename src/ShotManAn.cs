@@ -76,15 +76,14 @@ public class ShotManAn : MonoBehaviour
 
     public virtual void Update()
     {
-        Boolean flag = true;
         // This cross-fade is re-issued every frame while HBodyOk stays set. It stops once either
         // death latch is set.
-        if (fireeee.HBodyOk == flag && !LifeDead && !HeadStop)
+        if (fireeee.HBodyOk && !LifeDead && !HeadStop)
         {
             animation.CrossFade("IdleShot", IdleBlendTime);
             animation["IdleShot"].speed = IdleAnimSpeed;
         }
-        if (fireeee.HDeadOk == flag && !HeadStop)
+        if (fireeee.HDeadOk && !HeadStop)
         {
             HeadStop = true;
             fireeee.Over = true;

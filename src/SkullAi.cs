@@ -35,9 +35,8 @@ audio.PlayOneShot(HaSound);
 
 public bool StopOk=false;
 void Update () {
-	bool OK =true;
 	// Movement runs only after the start delay and while StopOk is false.
-	if(StopOk==!OK && Go==OK){
+	if(!StopOk && Go){
 		float dist = (target.position - myTransform.position).magnitude;
 		// Hysteresis: chasing begins inside chaseThreshold and only ends beyond giveUpThreshold,
 		// so the skull does not flicker at a single boundary.

@@ -38,10 +38,9 @@ public class Tilt : MonoBehaviour
 
     public virtual void Update()
     {
-        Boolean flag = true;
-        if (ZomHit.O == flag)
+        if (ZomHit.O)
         {
-            BloodGui2.active = flag;
+            BloodGui2.active = true;
         }
     }
 

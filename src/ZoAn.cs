@@ -112,70 +112,69 @@ public static int LeftAn;
 	public int ScoreZom;
 	
 	void Update () {
-	bool Ok=true;
 	
 	
 	// Each Mode selects one walk clip and its kill score; if several modes are set, the last
 	// matching block wins the score.
-	if(Mode1==Ok && ZomDead==!Ok && Hit==!Ok && KillIn==!Ok && fireeee.Over==!Ok){
+	if(Mode1 && !ZomDead && !Hit && !KillIn && !fireeee.Over){
 		animation.CrossFade("Walk", WalkBlendTime);
 		animation["Walk"].speed = WalkAnimSpeed ;
 		ScoreZom=10;
 	}
 	
 	
-	if(Mode2==Ok && ZomDead==!Ok && Hit==!Ok && KillIn==!Ok && fireeee.Over==!Ok){
+	if(Mode2 && !ZomDead && !Hit && !KillIn && !fireeee.Over){
 		animation.CrossFade("Walk02", Walk02BlendTime);
 		animation["Walk02"].speed = Walk02AnimSpeed ;
 		ScoreZom=10;
 	}
 	
-	if(Mode3==Ok && ZomDead==!Ok && Hit==!Ok && KillIn==!Ok && fireeee.Over==!Ok){
+	if(Mode3 && !ZomDead && !Hit && !KillIn && !fireeee.Over){
 		animation.CrossFade("FeWalk", FeBlendTime);
 		animation["FeWalk"].speed = FeAnimSpeed ;
 		ScoreZom=15;
 	}
 	
-	if(Mode4==Ok && ZomDead==!Ok && Hit==!Ok && KillIn==!Ok && fireeee.Over==!Ok){
+	if(Mode4 && !ZomDead && !Hit && !KillIn && !fireeee.Over){
 		animation.CrossFade("BigWalk", BigBlendTime);
 		animation["BigWalk"].speed = BigAnimSpeed ;
 		ScoreZom=65;
 	}
 	
 	
-	if(Mode5==Ok && ZomDead==!Ok && Hit==!Ok && KillIn==!Ok && fireeee.Over==!Ok){
+	if(Mode5 && !ZomDead && !Hit && !KillIn && !fireeee.Over){
 		animation.CrossFade("ZomRun", BigBlendTime);
 		animation["ZomRun"].speed = BigAnimSpeed ;
 		ScoreZom=20;
 	}
 	
 	
-	if(Mode6==Ok && ZomDead==!Ok && Hit==!Ok && KillIn==!Ok && fireeee.Over==!Ok){
+	if(Mode6 && !ZomDead && !Hit && !KillIn && !fireeee.Over){
 		animation.CrossFade("ZomUnder", WalkBlendTime);
 		animation["ZomUnder"].speed = WalkAnimSpeed ;
 		ScoreZom=25;
 	}
 	
-	if(Mode7==Ok && ZomDead==!Ok && Hit==!Ok && KillIn==!Ok && fireeee.Over==!Ok){
+	if(Mode7 && !ZomDead && !Hit && !KillIn && !fireeee.Over){
 		animation.CrossFade("Walk08", WalkBlendTime);
 		animation["Walk08"].speed = WalkAnimSpeed ;
 		ScoreZom=30;
 	}
 	
-	if(Mode8==Ok && ZomDead==!Ok && Hit==!Ok && KillIn==!Ok && fireeee.Over==!Ok){
+	if(Mode8 && !ZomDead && !Hit && !KillIn && !fireeee.Over){
 		animation.CrossFade("Walk06", WalkBlendTime);
 		animation["Walk06"].speed = WalkAnimSpeed ;
 		ScoreZom=35;
 	}
 	
-	if(Mode9==Ok && ZomDead==!Ok && Hit==!Ok && KillIn==!Ok && fireeee.Over==!Ok){
+	if(Mode9 && !ZomDead && !Hit && !KillIn && !fireeee.Over){
 		animation.CrossFade("Walk07", WalkBlendTime);
 		animation["Walk07"].speed = WalkAnimSpeed ;
 		ScoreZom=40;
 	}
 	
 	
-	if(Mode10==Ok && ZomDead==!Ok && Hit==!Ok && KillIn==!Ok && fireeee.Over==!Ok){
+	if(Mode10 && !ZomDead && !Hit && !KillIn && !fireeee.Over){
 		animation.CrossFade("Zom099", WalkBlendTime);
 		animation["Zom099"].speed = WalkAnimSpeed ;
 		ScoreZom=70;
@@ -186,7 +185,7 @@ public static int LeftAn;
 	
 	// DeadDOk makes the dance crossfade start only once when the game ends, instead of restarting
 	// every frame.
-	if(fireeee.Over==Ok && DeadDOk==!Ok){
+	if(fireeee.Over && !DeadDOk){
 	animation.CrossFade("DeadDance", DBlendTime);
 	animation["DeadDance"].speed = DAnimSpeed;
 	DeadDOk=true;
@@ -197,11 +196,10 @@ public static int LeftAn;
 	
 void ApplyDamage (bool damage) {
 		print (damage);
-		bool Ok=true;
 		//  If the bullet was headshot to zombie
-		if(damage==Ok && ZomDead==!Ok && ModeBig==!Ok && fireeee.Over==!Ok){
+		if(damage && !ZomDead && !ModeBig && !fireeee.Over){
 			
-			ZomDead = Ok;
+			ZomDead = true;
 			animation.CrossFade("HeadDead", HeadDeadBlendTime);
 			animation["HeadDead"].speed = HeadDeadAnimSpeed;
 			// The parent is destroyed after 3 seconds so that the death clip can finish first.
@@ -226,17 +224,16 @@ void ApplyDamage (bool damage) {
 	/// </summary>
 	IEnumerator ApplyDamageBody (bool damageBody) {
 		print (damageBody);
-		bool Ok =true;
 	
 	
-	if(damageBody==Ok && ZomDead==!Ok && fireeee.Over==!Ok){
-		Hit = Ok;
+	if(damageBody && !ZomDead && !fireeee.Over){
+		Hit = true;
 		ZomDeadInt++;
 		// The hit sound plays only while hits stay below the threshold.
 		if(ZomDeadInt<ZomDeadOk){
 		audio.PlayOneShot(HitBody);
 		}
-		if(Hit==Ok && Kill==!Ok){
+		if(Hit && !Kill){
 		animation.CrossFade("Hit", HitBlendTime);
 		animation["Hit"].speed = HitAnimSpeed;
 		yield return new WaitForSeconds (0.2f);
@@ -249,8 +246,8 @@ void ApplyDamage (bool damage) {
 	
 	// Death needs more than ZomDeadOk hits, e.g. ZomDeadOk=3 kills on the fourth hit; ZomDead
 	// stops a repeat award.
-	if(ZomDeadInt>ZomDeadOk && ZomDead==!Ok && fireeee.Over==!Ok){
-		ZomDead = Ok;
+	if(ZomDeadInt>ZomDeadOk && !ZomDead && !fireeee.Over){
+		ZomDead = true;
 		animation.CrossFade("Dead", DeadBlendTime);
 		animation["Dead"].speed = DeadAnimSpeed;
 		Destroy (this.transform.parent.gameObject, 3);
@@ -268,19 +265,18 @@ void ApplyDamage (bool damage) {
 	
 	
 void OnTriggerStay(Collider other) {
-	bool Ok =true;
 	
 	// This fires every physics step while the zombie stays in contact, so ApplyDamageAttack is
 	// sent repeatedly.
-	if(other.gameObject.tag=="Attack"  && fireeee.Over==!Ok){
-		KillIn = Ok;
+	if(other.gameObject.tag=="Attack"  && !fireeee.Over){
+		KillIn = true;
 		// A dead zombie still sets KillIn, which stops its walk, but it skips the attack clip.
-		if(ZomDead == !Ok){
+		if(!ZomDead){
 		animation.CrossFade("Kill", KillBlendTime);
 		animation["Kill"].speed = KillAnimSpeed ;
 		}
 		print ("ININININI");
-		Kill = Ok;
+		Kill = true;
 		SendMessageUpwards("ApplyDamageAttack", true);
 		
 	}			

@@ -18,13 +18,12 @@ public static bool O;
 	}
 	
 	void OnTriggerEnter(Collider other) {
-	bool Ok = true;
 	// Both conditions must pass, so a hit is ignored after the player dies.
-	if(other.gameObject.tag=="THit" && HealthBar.ManDead==!Ok)
+	if(other.gameObject.tag=="THit" && !HealthBar.ManDead)
 	if(other.gameObject.tag=="THit"){
 	O=true;
-	HitBlood = Ok;
-	CanHit = Ok;
+	HitBlood = true;
+	CanHit = true;
 	print("adasdasdasdasdasd");
 	audio.PlayOneShot(HitSound);
 	// Health drops once on each entry; staying inside the trigger does no further damage.
@@ -33,11 +32,10 @@ public static bool O;
 	}
 	}
 	void OnTriggerExit(Collider other) {
-	bool Ok = true;
-	if(other.gameObject.tag=="THit" && HealthBar.ManDead==!Ok){
+	if(other.gameObject.tag=="THit" && !HealthBar.ManDead){
 	// Leaving the trigger clears the hit flags, but only while the player is alive.
-	HitBlood = !Ok;
-	CanHit = !Ok;
+	HitBlood = false;
+	CanHit = false;
 	O=true;
 	}
 	}

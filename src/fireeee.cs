@@ -125,7 +125,6 @@ OverOk = false;
 }
 
 void Update () {
-bool S = true;
 print(WinOk);
 // The sign of the drift picks the arrow: KinR for rightward, KinL for leftward, neither for none.
 if(TestToS > 0)
@@ -150,7 +149,7 @@ KinL.active = true;
 if(WinS >= ZomTarget.GameTarget && !Over)
   WinOk = true;
 // Normal-mode win: WinF makes this run once, and LevelGo marks the next stage as unlocked.
-if(WinOk == S && !WinF && !Over && !ScoreMode.ScoreMode1)
+if(WinOk && !WinF && !Over && !ScoreMode.ScoreMode1)
 {
 audio.PlayOneShot(FailSound);
 audio.PlayOneShot(WinSound);
@@ -163,11 +162,11 @@ LevelGo();
 
 // Score-mode win: WinF is not set here, so ScoreLevelGo can be started on several frames, and its
 // ScoreGoS check keeps the sounds to one play.
-if(WinOk == S && !WinF && !Over && ScoreMode.ScoreMode1 == S && SLevel1.levels < 20)
+if(WinOk && !WinF && !Over && ScoreMode.ScoreMode1 && SLevel1.levels < 20)
  StartCoroutine(ScoreLevelGo());
 
 // Death screen, shown once via OverOk and only if no win or loss came first.
-if(Over == S && !OverOk && !WinOk && !Lose)
+if(Over && !OverOk && !WinOk && !Lose)
 {
 OverOk = true;
 Fail.SetActiveRecursively(true);
@@ -178,7 +177,7 @@ iPhoneUtils.Vibrate();
 }
 
 // Loss screen, shown once via LoseOk unless a death or a win came first.
-if(Lose == S && !Over && !WinOk && !LoseOk)
+if(Lose && !Over && !WinOk && !LoseOk)
 {
 LoseOk = true;
 LoseTrue = true;
@@ -190,12 +189,11 @@ audio.PlayOneShot(LoseSound);
 }
 
 void FixedUpdate () {
-bool D = true;
 
 print(FireOk);
 // The held projectile K stays hidden while a throw is in flight and returns once KOut clears, if
 // throws remain.
-if(KOut == D)
+if(KOut)
  K.SetActiveRecursively(false);
 
 if(!KOut && Kin > 0)
@@ -204,7 +202,7 @@ if(!KOut && Kin > 0)
     int touchCount = Input.touchCount;
    // A throw needs exactly one touch, no throw in progress, ammo left, the player alive and
    // DesInFo.InFo1 set.
-   if(touchCount == 1 && (!FireOk && Kin > 0 && !HealthBar.ManDead && DesInFo.InFo1 == D))
+   if(touchCount == 1 && (!FireOk && Kin > 0 && !HealthBar.ManDead && DesInFo.InFo1))
     {
 
         for (int i = 0; i < touchCount; i++)
