@@ -97,64 +97,63 @@ public class Capult : MonoBehaviour
             V.transform.rotation = Quaternion.Euler(0, -90, 0);
             print("NOOOOOOOOOOOOO");
             audio.PlayOneShot(ShotSound);
-            GameObject bloodInstance = default(GameObject);
             // Each branch spawns one Blood copy at the projectile's position and calls the
             // matching FindClosest method. Spawning before or after reparenting puts the blood in
             // the same place, because changing parent keeps the world position.
             if (collision.gameObject.tag == "FBody")
             {
-                bloodInstance = (GameObject)Instantiate(Blood, gameObject.transform.position, gameObject.transform.rotation);
+                Instantiate(Blood, gameObject.transform.position, gameObject.transform.rotation);
                 FindClosestBody();
             }
             if (collision.gameObject.tag == "FHead")
             {
-                bloodInstance = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+                Instantiate(Blood, gameObject.transform.position, transform.rotation);
                 FindClosestHead();
             }
             if (collision.gameObject.tag == "FHandRU")
             {
                 FindClosestUpRHand();
-                bloodInstance = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+                Instantiate(Blood, gameObject.transform.position, transform.rotation);
             }
             if (collision.gameObject.tag == "FHandRD")
             {
-                bloodInstance = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+                Instantiate(Blood, gameObject.transform.position, transform.rotation);
                 FindClosestDRHand();
             }
             if (collision.gameObject.tag == "FHandLD")
             {
-                bloodInstance = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+                Instantiate(Blood, gameObject.transform.position, transform.rotation);
                 FindClosestDLHand();
             }
             if (collision.gameObject.tag == "FHandLU")
             {
                 FindClosestUpLHand();
-                bloodInstance = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+                Instantiate(Blood, gameObject.transform.position, transform.rotation);
             }
             if (collision.gameObject.tag == "FLegRU")
             {
-                bloodInstance = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+                Instantiate(Blood, gameObject.transform.position, transform.rotation);
                 FindClosestUpRLeg();
             }
             if (collision.gameObject.tag == "FLegRD")
             {
                 FindClosestDRLeg();
-                bloodInstance = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+                Instantiate(Blood, gameObject.transform.position, transform.rotation);
             }
             if (collision.gameObject.tag == "FLegLD")
             {
                 FindClosestDLLeg();
-                bloodInstance = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+                Instantiate(Blood, gameObject.transform.position, transform.rotation);
             }
             if (collision.gameObject.tag == "FLegLU")
             {
                 FindClosestUpLLeg();
-                bloodInstance = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+                Instantiate(Blood, gameObject.transform.position, transform.rotation);
             }
             if (collision.gameObject.tag == "Wiz")
             {
                 FindClosestWiz();
-                bloodInstance = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+                Instantiate(Blood, gameObject.transform.position, transform.rotation);
             }
         }
     }

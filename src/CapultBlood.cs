@@ -18,7 +18,7 @@ public class CapultBlood : MonoBehaviour
     {
         if (!Capult.BloodTag)
             return;
-        GameObject bloodInstance = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+        Instantiate(Blood, gameObject.transform.position, transform.rotation);
         Capult.BloodTag = false;
     }
 }

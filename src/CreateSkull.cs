@@ -46,11 +46,9 @@ public class CreateSkull : MonoBehaviour
     {
         if (DesInFo.InFo1)
         {
-            float num = Times;
-            if (!(num >= 0))
+            if (Times < 0)
             {
-                Transform transform = null;
-                transform = (Transform)UnityEngine.Object.Instantiate(prefab, gameObject.transform.position, gameObject.transform.rotation);
+                Instantiate(prefab, gameObject.transform.position, gameObject.transform.rotation);
                 Times = CanCreateTime;
             }
         }

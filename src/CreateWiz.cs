@@ -26,9 +26,7 @@ public class CreateWiz : MonoBehaviour
 
     public void Start()
     {
-        GameObject clone3;
-
-        clone3 = (GameObject)Instantiate(projectile2, Buld.transform.position, Buld.transform.rotation);
+        Instantiate(projectile2, Buld.transform.position, Buld.transform.rotation);
         CreateInt--;
     }
 
@@ -45,9 +43,7 @@ public class CreateWiz : MonoBehaviour
         {
             CreateInt--;
             yield return new WaitForSeconds(CreateTime);
-            GameObject clone3;
-
-            clone3 = (GameObject)Instantiate(projectile2, Buld.transform.position, Buld.transform.rotation);
+            Instantiate(projectile2, Buld.transform.position, Buld.transform.rotation);
         }
     }
 

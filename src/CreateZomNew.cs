@@ -65,8 +65,7 @@ public class CreateZomNew : MonoBehaviour
     public virtual void Start()
     {
         Times = 0;
-        bool flag = target==null;
-        if (flag && GameObject.FindWithTag("Player"))
+        if (target==null && GameObject.FindWithTag("Player"))
         {
             target = GameObject.FindWithTag("Player").transform;
         }
@@ -99,10 +98,8 @@ public class CreateZomNew : MonoBehaviour
                 // the target.
                 pos.x = target.position.x + Random.Range(posMin, posMax);
                 pos.z = target.position.z;
-                Transform clone = null;
-                clone = (Transform)Instantiate(Zoms[ZomRan], pos, target.rotation);
-                bool flag3 = SLevel1.levels < 20;
-                if (flag3)
+                Instantiate(Zoms[ZomRan], pos, target.rotation);
+                if (SLevel1.levels < 20)
                 {
                     // Spawns made while SLevel1.levels is 20 or more do not add to horde, so the
                     // MaxZom cap stops limiting them.

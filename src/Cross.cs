@@ -33,7 +33,7 @@ public class Cross : MonoBehaviour
     public virtual void Start()
     {
         // The position is in the 480 by 800 base, which OnGUI then multiplies by scale.
-        position = new Rect((float)((baseW - crosshairTexture.width) / 2), (float)((baseH - crosshairTexture.height) / 2), (float)crosshairTexture.width, (float)crosshairTexture.height);
+        position = new Rect((baseW - crosshairTexture.width) / 2, (baseH - crosshairTexture.height) / 2, crosshairTexture.width, crosshairTexture.height);
     }
 
     public virtual void OnGUI()

@@ -65,7 +65,7 @@ public class EmAi : MonoBehaviour
         {
             moveSpeed = 0;
         }
-        float num = (target.position - myTransform.position).magnitude;
+        float distance = (target.position - myTransform.position).magnitude;
         // While fireeee.Over is true, the else branch runs instead, so the enemy stands still and
         // can only re-arm chasing.
         if (chasing && !fireeee.Over)
@@ -73,19 +73,14 @@ public class EmAi : MonoBehaviour
             // rotationSpeed times deltaTime is the Slerp fraction. For example, 3 at 60 fps closes
             // about 5% of the remaining angle per frame.
             myTransform.rotation = Quaternion.Slerp(myTransform.rotation, Quaternion.LookRotation(target.position - myTransform.position), rotationSpeed * Time.deltaTime);
-            myTransform.position = myTransform.position + myTransform.forward * (float)moveSpeed * Time.deltaTime;
+            myTransform.position = myTransform.position + myTransform.forward * moveSpeed * Time.deltaTime;
             // With the defaults, the chase starts under 10 units, ends beyond 20 and attacks start
             // under 3.
-            bool flag1 = num <= giveUpThreshold;
-            bool flag2 = !flag1;
-            if (flag2)
+            if (distance > giveUpThreshold)
             {
                 chasing = false;
             }
-            bool flag3 = num >= attackThreshold;
-            bool flag4 = !flag3;
-            bool flag5 = !Hito;
-            if (flag4 && flag5)
+            if (distance < attackThreshold && !Hito)
             {
                 StartCoroutine_Auto(Hit());
                 Hito = true;
@@ -93,9 +88,7 @@ public class EmAi : MonoBehaviour
         }
         else
         {
-            bool flag3 = num >= chaseThreshold;
-            bool flag4 = !flag3;
-            if (flag4)
+            if (distance < chaseThreshold)
             {
                 chasing = true;
             }

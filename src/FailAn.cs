@@ -22,27 +22,17 @@ public class FailAn : MonoBehaviour
         // The step of 1 can overshoot below zero, so all three axes are forced back to exactly 0.
         if (transform.localScale.x < 0)
         {
-            int zero = 0;
             Vector3 scaleX = transform.localScale;
-            {
-                float value = zero;
-                scaleX.x = value;
-                transform.localScale = scaleX;
-            }
+            scaleX.x = 0;
+            transform.localScale = scaleX;
 
             Vector3 scaleY = transform.localScale;
-            {
-                float value = zero;
-                scaleY.y = value;
-                transform.localScale = scaleY;
-            }
+            scaleY.y = 0;
+            transform.localScale = scaleY;
 
             Vector3 scaleZ = transform.localScale;
-            {
-                float value = zero;
-                scaleZ.z = value;
-                transform.localScale = scaleZ;
-            }
+            scaleZ.z = 0;
+            transform.localScale = scaleZ;
         }
     }
 }

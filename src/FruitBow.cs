@@ -26,13 +26,12 @@ public class FruitBow : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		GameObject clone = null;
 		// A hit counts only while nothing in fireeee is dead; each hit adds one to WinS and the
 		// spawned effect is removed after 5 seconds.
 		if (other.gameObject.tag == "Kinife" && fireeee.M1HDead == false && fireeee.BodyDeads == false && fireeee.LegDeads == false && fireeee.HandDeads == false)
 		{
 				Debug.Log("keyin");
-				clone = (GameObject) UnityEngine.Object.Instantiate(projectile2, transform.position, transform.rotation);
+				GameObject clone = (GameObject) UnityEngine.Object.Instantiate(projectile2, transform.position, transform.rotation);
 				fireeee.WinS++;
 				UnityEngine.Object.Destroy(this.gameObject);
 				UnityEngine.Object.Destroy(clone,5);

@@ -9,12 +9,11 @@ void Start () {
 	}
 
 void Update () {
-GameObject BDead;
 // Bloodo latches after the first spawn, so one blood effect is created per player death, not one
 // per frame.
 if(HealthBar.ManDead && !Bloodo){
 Bloodo = true;
-BDead = (GameObject)Instantiate(Blood, gameObject.transform.position, gameObject.transform.rotation);
+Instantiate(Blood, gameObject.transform.position, gameObject.transform.rotation);
 
 }
 }

@@ -27,10 +27,7 @@ public class Rote : MonoBehaviour
 		print(X);
 		// In FixedUpdate, Time.deltaTime returns the fixed step. At 0.02 s that is 1500 * 0.02 =
 		// 30 degrees per step.
-		float angle = X * Time.deltaTime;
-		float angle2 = Y * Time.deltaTime;
-		float angle3 = Z * Time.deltaTime;
-		base.transform.Rotate(angle, angle2, angle3);
+		transform.Rotate(X * Time.deltaTime, Y * Time.deltaTime, Z * Time.deltaTime);
 	}
 
 	public virtual void Main()

@@ -25,10 +25,7 @@ public class RoteWood : MonoBehaviour
     public virtual void FixedUpdate()
     {
         print(X);
-        float num = X * Time.deltaTime;
-        float num2 = Y * Time.deltaTime;
-        float num3 = Z * Time.deltaTime;
-        transform.Rotate(num, num2, num3);
+        transform.Rotate(X * Time.deltaTime, Y * Time.deltaTime, Z * Time.deltaTime);
     }
 
     public virtual void Main()

@@ -34,7 +34,7 @@ public static int BestScores;
 	}
 	void Awake() {
 		// The GUI is laid out for a 480x800 screen, so on a 960x1600 screen the scale is (2, 2).
-		scale = new Vector2((float)Screen.width/baseW, (float)Screen.height/baseH);
+		scale = new Vector2(Screen.width/baseW, Screen.height/baseH);
 	}
 	
 	void OnGUI(){

@@ -25,22 +25,16 @@ public class Screenss : MonoBehaviour
         Vector2 factor = default(Vector2);
         // For example, a 960 by 1600 screen gives factor (2, 2), so an inset of (10, 20, 100, 50)
         // becomes (20, 40, 200, 100). Only active objects found at Start are scaled.
-        factor.x = (Single)Screen.width / 480f;
-        factor.y = (Single)Screen.height / 800f;
-        GUITexture texture;
-        Int32 i = 0;
-        GUITexture[] textureList = textures;
-        for (Int32 textureCount = ((Array)textureList).Length; i < textureCount; i++)
+        factor.x = Screen.width / 480f;
+        factor.y = Screen.height / 800f;
+        for (Int32 i = 0; i < textures.Length; i++)
         {
-            texture = textureList[i];
+            GUITexture texture = textures[i];
             texture.pixelInset = new Rect(texture.pixelInset.x * factor.x, texture.pixelInset.y * factor.y, texture.pixelInset.width * factor.x, texture.pixelInset.height * factor.y);
         }
-        GUIText text;
-        Int32 j = 0;
-        GUIText[] textList = texts;
-        for (Int32 textCount = ((Array)textList).Length; j < textCount; j++)
+        for (Int32 j = 0; j < texts.Length; j++)
         {
-            text = textList[j];
+            GUIText text = texts[j];
             text.pixelOffset = new Vector3(text.pixelOffset.x * factor.x, text.pixelOffset.y * factor.y);
         }
     }

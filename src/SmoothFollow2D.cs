@@ -33,14 +33,12 @@ public class SmoothFollow2D : MonoBehaviour
 
     public virtual void Update()
     {
-        float num = Mathf.SmoothDamp(thisTransform.position.x, target.position.x, ref velocity.x, smoothTime);
-        Vector3 vector31 = thisTransform.position;
-        vector31.x = num;
-        thisTransform.position = vector31;
-        float num2 = Mathf.SmoothDamp(thisTransform.position.y, target.position.y, ref velocity.y, smoothTime);
-        vector31 = thisTransform.position;
-        vector31.y = num2;
-        thisTransform.position = vector31;
+        Vector3 position = thisTransform.position;
+        position.x = Mathf.SmoothDamp(thisTransform.position.x, target.position.x, ref velocity.x, smoothTime);
+        thisTransform.position = position;
+        position = thisTransform.position;
+        position.y = Mathf.SmoothDamp(thisTransform.position.y, target.position.y, ref velocity.y, smoothTime);
+        thisTransform.position = position;
     }
 
     public virtual void Main()

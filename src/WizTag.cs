@@ -69,8 +69,7 @@ GameObject FindClosestWiz () {
         }
         // The effect is spawned once, at the nearest head.
         if (closest != null) {
-		    GameObject Wizhpars;
-			Wizhpars = (GameObject)Instantiate(projectile3, closest.transform.position, closest.transform.rotation);
+			Instantiate(projectile3, closest.transform.position, closest.transform.rotation);
         }
 
         return closest;

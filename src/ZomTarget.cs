@@ -25,7 +25,7 @@ baseH = 800;
 
 	void Awake() {
 		// Button rects are in 480x800 design units and scaled to the real screen.
-		scale = new Vector2((float)Screen.width/baseW, (float)Screen.height/baseH);
+		scale = new Vector2(Screen.width/baseW, Screen.height/baseH);
 	}
 
 	void Update () {

@@ -55,43 +55,34 @@ public class p : MonoBehaviour
 
     public virtual void Create()
     {
-        float num = Times;
-        if (!(num >= 0))
+        if (Times < 0)
         {
             // Integer Random.Range leaves out the upper bound, so each value is 0 or 1. ZomRan 0
             // picks prefab and 1 picks prefab2. Balls 0 picks C1 and 1 picks C2.
             ZomRan = UnityEngine.Random.Range(0, 2);
             Balls = UnityEngine.Random.Range(0, 2);
             print(ZomRan);
-            int balls = Balls;
-            if (balls == 0)
+            if (Balls == 0)
             {
-                Transform transform = null;
-                int zomRan = ZomRan;
-                if (zomRan == 0)
+                if (ZomRan == 0)
                 {
-                    transform = (Transform)UnityEngine.Object.Instantiate(prefab, C1.transform.position, C1.transform.rotation);
+                    Instantiate(prefab, C1.transform.position, C1.transform.rotation);
                 }
-                zomRan = ZomRan;
-                if (zomRan == 1)
+                if (ZomRan == 1)
                 {
-                    transform = (Transform)UnityEngine.Object.Instantiate(prefab2, C1.transform.position, C1.transform.rotation);
+                    Instantiate(prefab2, C1.transform.position, C1.transform.rotation);
                 }
                 print(Balls);
             }
-            balls = Balls;
-            if (balls == 1)
+            if (Balls == 1)
             {
-                Transform transform = null;
-                int zomRan = ZomRan;
-                if (zomRan == 0)
+                if (ZomRan == 0)
                 {
-                    transform = (Transform)UnityEngine.Object.Instantiate(prefab, C2.transform.position, C2.transform.rotation);
+                    Instantiate(prefab, C2.transform.position, C2.transform.rotation);
                 }
-                zomRan = ZomRan;
-                if (zomRan == 1)
+                if (ZomRan == 1)
                 {
-                    transform = (Transform)UnityEngine.Object.Instantiate(prefab2, C2.transform.position, C2.transform.rotation);
+                    Instantiate(prefab2, C2.transform.position, C2.transform.rotation);
                 }
                 print("111");
             }
