@@ -25,8 +25,8 @@ public class Screenss : MonoBehaviour
         Vector2 factor = default(Vector2);
         // For example, a 960 by 1600 screen gives factor (2, 2), so an inset of (10, 20, 100, 50)
         // becomes (20, 40, 200, 100). Only active objects found at Start are scaled.
-        factor.x = Screen.width / 480f;
-        factor.y = Screen.height / 800f;
+        factor.x = Screen.width / oriScale.x;
+        factor.y = Screen.height / oriScale.y;
         for (Int32 i = 0; i < textures.Length; i++)
         {
             GUITexture texture = textures[i];

@@ -26,8 +26,8 @@ public GameObject Blood;
     GUIText[] tt = (GUIText[]) GameObject.FindObjectsOfType(typeof(GUIText));
         Vector2 scale;
         // A 960 by 1600 screen gives factors of 2, doubling every position and size.
-        scale.x = Screen.width / 480f;
-        scale.y = Screen.height / 800f;
+        scale.x = Screen.width / oriScale.x;
+        scale.y = Screen.height / oriScale.y;
     foreach(GUITexture g in t)
     {
 	K.SetActiveRecursively(false);
