@@ -1,7 +1,7 @@
 /*
  * Aims the view with the phone's accelerometer and shows a blood overlay after a hit. Start clears
- * ZomHit.O, and Update turns BloodGui2 on once ZomHit.O becomes true. Each physics step, until
- * fireeee.Over is set, the tilt becomes a target rotation that the transform eases toward.
+ * ZomHit.WasHit, and Update turns BloodGui2 on once ZomHit.WasHit becomes true. Each physics step,
+ * until fireeee.Over is set, the tilt becomes a target rotation that the transform eases toward.
  */
 using System;
 using UnityEngine;
@@ -33,12 +33,12 @@ public class Tilt : MonoBehaviour
 
     public virtual void Start()
     {
-        ZomHit.O = false;
+        ZomHit.WasHit = false;
     }
 
     public virtual void Update()
     {
-        if (ZomHit.O)
+        if (ZomHit.WasHit)
         {
             BloodGui2.active = true;
         }

@@ -1,5 +1,5 @@
 /*
- * Draws one skinned button labelled Wind followed by fireeee.TestToS. The layout uses a 480 by 800
+ * Draws one skinned button labelled Wind followed by fireeee.Drift. The layout uses a 480 by 800
  * base scaled to the screen. Awake computes the scale once, and OnGUI applies it around the
  * top-left corner before drawing.
  */
@@ -50,7 +50,7 @@ public class Wind : MonoBehaviour
         GUI.skin = StartSkin;
         // Button1Pos is the centre of the button, so the rect starts half a size up and left. With
         // the defaults it spans 0.25 to 0.75 base units.
-        if (GUI.Button(new Rect(Button1Pos.x - Button1Size.x / 2, Button1Pos.y - Button1Size.y / 2, Button1Size.x, Button1Size.y), RuntimeServices.op_Addition("Wind", fireeee.TestToS)))
+        if (GUI.Button(new Rect(Button1Pos.x - Button1Size.x / 2, Button1Pos.y - Button1Size.y / 2, Button1Size.x, Button1Size.y), RuntimeServices.op_Addition("Wind", fireeee.Drift)))
         {
         }
     }

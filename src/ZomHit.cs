@@ -8,7 +8,7 @@ public bool CanHit;
 public bool hit;
 public AudioClip HitSound;
 public static bool HitBlood;
-public static bool O;
+public static bool WasHit;
 
 	void Start () {
 	 HitBlood=false;
@@ -21,7 +21,7 @@ public static bool O;
 	// Both conditions must pass, so a hit is ignored after the player dies.
 	if(other.gameObject.tag=="THit" && !HealthBar.ManDead)
 	if(other.gameObject.tag=="THit"){
-	O=true;
+	WasHit=true;
 	HitBlood = true;
 	CanHit = true;
 	print("adasdasdasdasdasd");
@@ -36,7 +36,7 @@ public static bool O;
 	// Leaving the trigger clears the hit flags, but only while the player is alive.
 	HitBlood = false;
 	CanHit = false;
-	O=true;
+	WasHit=true;
 	}
 	}
 }

@@ -53,11 +53,11 @@ public static bool Lose = false;
 public float range1;
 public float range2;
  
-public static float testtest;
+public static float DriftRoll;
 /// <summary>
-/// Evaluated at class load while testtest is still 0, so it is 0 until Start sets it.
+/// Evaluated at class load while DriftRoll is still 0, so it is 0 until Start sets it.
 /// </summary>
-public static int TestToS =  (int)testtest;
+public static int Drift =  (int)DriftRoll;
 public int WinInt;
 public static int WinS= 0;
 public static bool WinOk = false;
@@ -119,27 +119,27 @@ OverOk = false;
  LoseOk = false;
  // Drift roll: a value in range1..range2 times ten, cut toward zero, e.g. 0.37 gives 3 and -0.09
  // gives 0.
- testtest = Random.Range(range1, range2);
- TestToS =  (int)(testtest * 10);
+ DriftRoll = Random.Range(range1, range2);
+ Drift =  (int)(DriftRoll * 10);
 
 }
 
 void Update () {
 print(WinOk);
 // The sign of the drift picks the arrow: KinR for rightward, KinL for leftward, neither for none.
-if(TestToS > 0)
+if(Drift > 0)
 {
 KinR.active = true;
 KinL.active = false;
 }
 
-if(TestToS == 0)
+if(Drift == 0)
 {
 KinR.active = false;
 KinL.active = false;
 }
 
-if(TestToS < 0)
+if(Drift < 0)
 {
 KinR.active = false;
 KinL.active = true;
@@ -215,7 +215,7 @@ if(!KOut && Kin > 0)
 			FireOk = true;
 			 StartCoroutine( Fire() );
 			 StartCoroutine (KO());
-			print(TestToS);
+			print(Drift);
 			 if(Input.GetTouch(0).phase == TouchPhase.Ended)
 			 {
 			 }
@@ -235,7 +235,7 @@ IEnumerator Ok(){
 /// <summary>
 /// After a 0.4 s wind-up it uses one throw, spawns the projectile at the object named Fire and aims
 /// it from this transform toward Gun at speed units per second. It then pushes the projectile
-/// sideways by 40 per drift step, e.g. TestToS 3 gives a force of 120 along x.
+/// sideways by 40 per drift step, e.g. Drift 3 gives a force of 120 along x.
 /// </summary>
 IEnumerator Fire(){
   yield return new WaitForSeconds (0.4f);
@@ -246,7 +246,7 @@ IEnumerator Fire(){
         clone = (Rigidbody)Instantiate(projectile, GameObject.Find("Fire").transform.position, transform.rotation);
         KOut = true;
         clone.velocity =  (Gun.transform.position - transform.position).normalized * speed;
-        clone.rigidbody.AddForce(TestToS * 40, 0, 0);
+        clone.rigidbody.AddForce(Drift * 40, 0, 0);
 
 		StartCoroutine(Ok());
       
@@ -260,8 +260,8 @@ IEnumerator Fire(){
 IEnumerator KO(){
     yield return new WaitForSeconds (0.7f );
         KOut = false;
-        testtest = Random.Range(range1, range2);
-        TestToS =  (int)(testtest * 10);
+        DriftRoll = Random.Range(range1, range2);
+        Drift =  (int)(DriftRoll * 10);
 }
 
 /// <summary>

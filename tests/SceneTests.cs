@@ -191,7 +191,7 @@ public class SceneTests : Play
     {
         Scene(() => Hud(false));
         fireeee.Kin = 3;
-        fireeee.TestToS = -2;
+        fireeee.Drift = -2;
         fireeee.WinS = 1;
         CreateZomNew.AllZom = 4;
         CreateWiz.CreateWizInt = 1;

@@ -73,7 +73,7 @@ public class StageTests : Play
         thrower.range1 = thrower.range2 = -0.5f;
         Seconds(0.3f);
         Assert.True(thrower.K.active);
-        Assert.Equal(-5, fireeee.TestToS);
+        Assert.Equal(-5, fireeee.Drift);
         Assert.True(thrower.KinL.active);
         Assert.True(fireeee.FireOk);
         Seconds(0.3f);
