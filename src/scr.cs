@@ -22,13 +22,13 @@ public GameObject Blood;
   L.SetActiveRecursively(true);
   P.SetActiveRecursively(true);
   Blood.SetActiveRecursively(true);
-    GUITexture[] t = (GUITexture[]) GameObject.FindObjectsOfType(typeof(GUITexture));
-    GUIText[] tt = (GUIText[]) GameObject.FindObjectsOfType(typeof(GUIText));
+    GUITexture[] textures = (GUITexture[]) GameObject.FindObjectsOfType(typeof(GUITexture));
+    GUIText[] texts = (GUIText[]) GameObject.FindObjectsOfType(typeof(GUIText));
         Vector2 scale;
         // A 960 by 1600 screen gives factors of 2, doubling every position and size.
         scale.x = Screen.width / oriScale.x;
         scale.y = Screen.height / oriScale.y;
-    foreach(GUITexture g in t)
+    foreach(GUITexture g in textures)
     {
 	K.SetActiveRecursively(false);
     W.SetActiveRecursively(false);
@@ -37,7 +37,7 @@ public GameObject Blood;
 	Blood.SetActiveRecursively(false);
     g.pixelInset = new Rect(g.pixelInset.x*scale.x, g.pixelInset.y*scale.y, g.pixelInset.width*scale.x, g.pixelInset.height*scale.y);
 	}
-	foreach(GUIText g in tt)
+	foreach(GUIText g in texts)
      g.pixelOffset = new Vector3(g.pixelOffset.x * scale.x, g.pixelOffset.y*scale.y);
     }
    
