@@ -46,25 +46,25 @@ public class ManAn : MonoBehaviour
 
 	public virtual void Start()
 	{
-		base.animation.wrapMode = WrapMode.Loop;
-		base.animation.CrossFade("idle", IdleBlendTime);
-		base.animation["idle"].speed = IdleAnimSpeed;
+		animation.wrapMode = WrapMode.Loop;
+		animation.CrossFade("idle", IdleBlendTime);
+		animation["idle"].speed = IdleAnimSpeed;
 		// HandDead plays once instead of looping like the other clips, so the death pose holds at
 		// the end.
-		base.animation["HandDead"].wrapMode = WrapMode.Once;
+		animation["HandDead"].wrapMode = WrapMode.Once;
 	}
 
 	public virtual void Update()
 	{
 		if (!fireeee.FireOk && !HealthBar.ManDead)
 		{
-			base.animation.CrossFade("idle", IdleBlendTime);
-			base.animation["idle"].speed = IdleAnimSpeed;
+			animation.CrossFade("idle", IdleBlendTime);
+			animation["idle"].speed = IdleAnimSpeed;
 		}
 		if (fireeee.FireOk && !HealthBar.ManDead)
 		{
-			base.animation.CrossFade("Shot", ShotBlendSpeed);
-			base.animation["Shot"].speed = ShotAnimSpeed;
+			animation.CrossFade("Shot", ShotBlendSpeed);
+			animation["Shot"].speed = ShotAnimSpeed;
 		}
 		// DeadAn stops the death crossfade from restarting every frame. It is never reset in this
 		// class, so a reused object will not play the death animation again.
@@ -73,8 +73,8 @@ public class ManAn : MonoBehaviour
 			DeadAn = true;
 			// The death clip reuses the idle blend time and idle speed, not the Down or Angry
 			// settings.
-			base.animation.CrossFade("HandDead", IdleBlendTime);
-			base.animation["HandDead"].speed = IdleAnimSpeed;
+			animation.CrossFade("HandDead", IdleBlendTime);
+			animation["HandDead"].speed = IdleAnimSpeed;
 		}
 	}
 

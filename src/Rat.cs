@@ -25,8 +25,8 @@ public class Rat : MonoBehaviour
 		{
 			// Clearing isKinematic lets gravity and the collision move the body during those two
 			// seconds.
-			base.rigidbody.isKinematic = false;
-			Destroy(base.gameObject, 2f);
+			rigidbody.isKinematic = false;
+			Destroy(gameObject, 2f);
 		}
 	}
 

@@ -22,7 +22,7 @@ public class RatAn : MonoBehaviour
 	{
 		if (collision.gameObject.tag == "Kinife")
 		{
-			base.animation.Stop();
+			animation.Stop();
 			print("SAdSAD");
 		}
 	}
